@@ -1,15 +1,11 @@
 using System;
 using System.Runtime.CompilerServices;
-using Il2CppInterop.Common;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using Object = Il2CppSystem.Object;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
-using Il2CppInterop.Runtime.Injection;
 using System.Text;
 
 namespace RCONServerLib
@@ -61,6 +57,19 @@ namespace RCONServerLib
 		}
 		
 		public RemoteConPacket(IntPtr pointer) : base(pointer) {}
+		
+		public unsafe RemoteConPacket(int id, RemoteConPacket.PacketType type, string payload, bool useUtf8) : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<RemoteConPacket>.NativeClassPtr))
+		{
+			IntPtr exc;
+			// The argument slots follow the native parameter order; value arguments pass by address.
+			IntPtr* ptr = stackalloc IntPtr[4];
+			ptr[0] = (IntPtr)(&id);
+			ptr[1] = (IntPtr)(&type);
+			ptr[2] = IL2CPP.ManagedStringToIl2Cpp(payload);
+			ptr[3] = (IntPtr)(&useUtf8);
+			IL2CPP.il2cpp_runtime_invoke(NativeMethodInfoPtr__ctor_Public_Void_Int32_PacketType_String_Boolean_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exc);
+			Il2CppException.RaiseExceptionIfNecessary(exc);
+		}
 		
 		
 		/// <summary>

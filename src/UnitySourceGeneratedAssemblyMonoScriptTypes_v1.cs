@@ -1,16 +1,12 @@
 using System;
 using System.Runtime.CompilerServices;
-using Il2CppInterop.Common;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.InteropTypes;
 using Il2CppInterop.Runtime.InteropTypes.Arrays;
 using Il2CppInterop.Runtime.Runtime;
 using Object = Il2CppSystem.Object;
 using Type = Il2CppSystem.Type;
-using Il2CppInterop.Runtime.InteropTypes.Fields;
-using Il2CppInterop.Runtime.Injection;
 
 /// <summary>
 /// Wrapper over the native script-type table class; every member forwards to the native runtime

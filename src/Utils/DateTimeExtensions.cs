@@ -1,9 +1,7 @@
 using System;
 using Il2CppInterop.Common.Attributes;
 using Il2CppInterop.Runtime;
-using Il2CppInterop.Runtime.Attributes;
 using Il2CppInterop.Runtime.Runtime;
-using Il2CppSystem.Diagnostics;
 
 namespace RCONServerLib.Utils;
 
