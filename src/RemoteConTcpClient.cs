@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
+using System.IO;
 using System.Net.Sockets;
 using System.Text;
 using RCONServerLib.Utils;
@@ -8,7 +9,7 @@ namespace RCONServerLib
 {
     public class RemoteConTcpClient
     {
-        public static readonly int MaxAllowedPacketSize;
+        public static readonly int MaxAllowedPacketSize = RemoteConPacket.MaxAllowedPacketSize;
 
         public bool _isUnitTest = false;
 
@@ -32,6 +33,9 @@ namespace RCONServerLib
         {
             this._tcp = tcp;
             this._remoteConServer = remoteConServer;
+            this._authTries = authTries;
+            this._ns = tcp.GetStream();
+            this._connected = true;
 
             // Logging here is skipped without a server, but CloseConnection and SendPacket always
             // use it.
@@ -39,6 +43,8 @@ namespace RCONServerLib
             {
                 remoteConServer.OnLog(LogLevel.DEBUG, $"New TCP client ({this._tcp.Client.RemoteEndPoint})");
             }
+
+            this._ns.BeginRead(this._buffer, 0, this._buffer.Length, this.OnRead, null);
         }
 
         public RemoteConTcpClient(RemoteConServer remoteConServer)
@@ -64,6 +70,61 @@ namespace RCONServerLib
             this._ns.Close();
             this._tcp.Close();
             this._connected = false;
+        }
+
+        /// <summary>
+        /// Hands each whole packet in what was read to ParsePacket, split on its size field, which
+        /// does not count itself. A packet whose size runs past what was read goes as it is, and
+        /// ParsePacket logs it. Then reads on while connected.
+        /// </summary>
+        private void OnRead(IAsyncResult result)
+        {
+            try
+            {
+                int bytesRead = this._ns.EndRead(result);
+                if (bytesRead == 0)
+                {
+                    this.CloseConnection();
+                    return;
+                }
+
+                int offset = 0;
+                while (offset < bytesRead && this._connected)
+                {
+                    int length = bytesRead - offset;
+                    if (length >= 4)
+                    {
+                        int size = BitConverter.ToInt32(this._buffer, offset);
+                        if (size > 0 && size <= length - 4)
+                        {
+                            length = size + 4;
+                        }
+                    }
+
+                    byte[] rawPacket = new byte[length];
+                    Array.Copy(this._buffer, offset, rawPacket, 0, length);
+                    offset += length;
+                    this.ParsePacket(rawPacket);
+                }
+
+                if (this._connected)
+                {
+                    this._ns.BeginRead(this._buffer, 0, this._buffer.Length, this.OnRead, null);
+                }
+            }
+            catch (Exception e)
+            {
+                // A closed stream ends the connection quietly; anything else came from a handler.
+                if (!(e is IOException || e is ObjectDisposedException))
+                {
+                    this._remoteConServer.OnLog(LogLevel.ERROR, "Error while handling a packet: {error}", e.Message);
+                }
+
+                if (this._connected)
+                {
+                    this.CloseConnection();
+                }
+            }
         }
 
         public void SendPacket(RemoteConPacket packet)

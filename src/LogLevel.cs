@@ -1,0 +1,9 @@
+namespace RCONServerLib
+{
+    public enum LogLevel
+    {
+        TRACE,
+        DEBUG,
+        ERROR
+    }
+}
