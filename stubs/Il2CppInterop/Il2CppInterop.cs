@@ -82,10 +82,7 @@ namespace Il2CppInterop.Runtime
     {
         public Il2CppException(IntPtr exception) : base(NativeRuntime.Describe(exception))
         {
-            this.NativeException = exception;
         }
-
-        public IntPtr NativeException { get; }
 
         public static void RaiseExceptionIfNecessary(IntPtr exception)
         {
