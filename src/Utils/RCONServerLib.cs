@@ -36,7 +36,7 @@ namespace RCONServerLib.Utils
 		public unsafe RconServerException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<RconServerException>.NativeClassPtr))
 		{
 			IntPtr exceptionPtr;
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(RconServerException.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(RconServerException.NativeMethodInfoPtr__ctor_Protected_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
 			// A non-zero exception pointer means the native constructor threw. It is rethrown here
 			// as a managed exception instead of handing back a half-built object.
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
@@ -56,7 +56,7 @@ namespace RCONServerLib.Utils
 			// string, since the native constructor cannot take a managed one.
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(RconServerException.NativeMethodInfoPtr__ctor_Protected_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(RconServerException.NativeMethodInfoPtr__ctor_Protected_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -92,7 +92,7 @@ namespace RCONServerLib.Utils
 		public unsafe NotAuthenticatedException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<NotAuthenticatedException>.NativeClassPtr))
 		{
 			IntPtr exceptionPtr;
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NotAuthenticatedException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(NotAuthenticatedException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -120,7 +120,7 @@ namespace RCONServerLib.Utils
 		public unsafe EmptyPacketPayloadException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<EmptyPacketPayloadException>.NativeClassPtr))
 		{
 			IntPtr exceptionPtr;
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(EmptyPacketPayloadException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(EmptyPacketPayloadException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -145,7 +145,7 @@ namespace RCONServerLib.Utils
 		public unsafe PacketTooLongException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<PacketTooLongException>.NativeClassPtr))
 		{
 			IntPtr exceptionPtr;
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(PacketTooLongException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(PacketTooLongException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -175,7 +175,7 @@ namespace RCONServerLib.Utils
 			IntPtr exceptionPtr;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(NullTerminatorMissingException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(NullTerminatorMissingException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -205,7 +205,7 @@ namespace RCONServerLib.Utils
 			IntPtr exceptionPtr;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(LengthMismatchException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(LengthMismatchException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -236,7 +236,7 @@ namespace RCONServerLib.Utils
 		public unsafe InvalidPacketTypeException() : this(IL2CPP.il2cpp_object_new(Il2CppClassPointerStore<InvalidPacketTypeException>.NativeClassPtr))
 		{
 			IntPtr exceptionPtr;
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(InvalidPacketTypeException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(InvalidPacketTypeException.NativeMethodInfoPtr__ctor_Public_Void_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), null, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
@@ -247,7 +247,7 @@ namespace RCONServerLib.Utils
 			IntPtr exceptionPtr;
 			IntPtr* ptr = stackalloc IntPtr[1];
 			*ptr = IL2CPP.ManagedStringToIl2Cpp(message);
-			IntPtr num = IL2CPP.il2cpp_runtime_invoke(InvalidPacketTypeException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
+			IL2CPP.il2cpp_runtime_invoke(InvalidPacketTypeException.NativeMethodInfoPtr__ctor_Public_Void_String_0, IL2CPP.Il2CppObjectBaseToPtrNotNull(this), (void**)ptr, out exceptionPtr);
 			Il2CppException.RaiseExceptionIfNecessary(exceptionPtr);
 		}
 
